@@ -118,6 +118,14 @@ namespace elaws
             {
                 File.Copy(add, libraryfolder + "\\css\\law_view.css");
             }
+            // The horizontal and vertical layouts that the 表示 menu copies over law_view.css.
+            foreach (string css in new string[] { "law_view_h.css", "law_view_v.css" })
+            {
+                if (!File.Exists(libraryfolder + "\\css\\" + css))
+                {
+                    File.Copy(Directory.GetCurrentDirectory() + "\\" + css, libraryfolder + "\\css\\" + css);
+                }
+            }
             this.Text = form_title;
         }
 
@@ -127,7 +135,7 @@ namespace elaws
         {
             webBrowser2.Visible = false;
             string kekka = System.Web.HttpUtility.UrlEncode(toolStripTextBox1.Text);
-            webBrowser1.Navigate("https://elaws.e-gov.go.jp/search/elawsSearch/elaws_search/lsg0100/search?searchType=2&searchLawName="+kekka+"&abbreviationFlg=true");
+            webBrowser1.Navigate(System.Configuration.ConfigurationManager.AppSettings["elaws_site"] + "/search/elawsSearch/elaws_search/lsg0100/search?searchType=2&searchLawName="+kekka+"&abbreviationFlg=true");
 
             // The message loop is pumped until the search page finishes loading, so the toolbar
             // state is set against the new page.
@@ -2663,7 +2671,7 @@ namespace elaws
         private void 最新のカラー設定を取得するをToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Microsoft.VisualBasic.Devices.Network my = new Microsoft.VisualBasic.Devices.Network();
-            my.DownloadFile("http://lawviewer.example/data/law_view.css", libraryfolder + "\\css\\law_view.css", "", "", true, 6000, true, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+            my.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["css_site"] + "/data/law_view.css", libraryfolder + "\\css\\law_view.css", "", "", true, 6000, true, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
         }
 
         private void toolStripButton12_Click(object sender, EventArgs e)
@@ -2711,7 +2719,7 @@ namespace elaws
         private void toolStripButton16_Click(object sender, EventArgs e)
         {
             //html取り込み
-            string url = "https://elaws.e-gov.go.jp/search/html/miseko.html";
+            string url = System.Configuration.ConfigurationManager.AppSettings["elaws_site"] + "/search/html/miseko.html";
             WebClient wc = new WebClient();
 
             // 取得先の HTMLファイルのエンコードを、UTF8に設定する。
