@@ -249,9 +249,10 @@ namespace elaws
                             string tmpline = "";
                             if (line.Contains("基準日"))
                             {
-                                // When the page shows a reference date, that fixed date string is
-                                // used as the effective date.
-                                kakka_saishin = "平成29年4月1日";
+                                // When the page shows a reference date, that date is taken from the
+                                // line as in the last branch.
+                                tmpline = Regex.Replace(line, "(^.+?)([令和|平成|昭和|大正|明治].+?した日)(.+)", "$2").ToString();
+                                kakka_saishin = Date_suuji(tmpline).Replace("令和0年", "令和元年");
 
                             }
                             else if (line.Contains("の日"))
@@ -500,9 +501,7 @@ namespace elaws
                                 else if(line.Contains("<span>附　則"))
                                 {
                                     nobetsu1 = 1;
-                                    // The result of Replace is not assigned, so this line is
-                                    // unchanged.
-                                    line.Replace("<span>", "<span id=\"" + "fff" + id1 + "\"");
+                                    line = line.Replace("<span", "<span id=\"" + "fff" + id1 + "\"");
 
                                     id1 = id1 + 1;
                                 }
@@ -1324,7 +1323,7 @@ namespace elaws
                     no_j = Regex.Match(line, "[0-9]+").ToString();
                     if (hu_num>0)
                     {
-                        no_j = "f" + no_j;
+                        no_j = (data_version == "1" ? "fff" : "f") + no_j;
                     }
                     // The article counter runs across the whole division and is reset only by a
                     // higher heading. The tree uses it as a child index, so the articles under one
@@ -1357,7 +1356,7 @@ namespace elaws
                     no_j = Regex.Match(line, "[0-9]+").ToString();
                     if (hu_num > 0)
                     {
-                        no_j = "f" + no_j;
+                        no_j = (data_version == "1" ? "fff" : "f") + no_j;
                     }
                    
                      no_i_num = no_i_num + 1;
@@ -1844,10 +1843,10 @@ namespace elaws
                     if (wInt3 == 0)
                     {
                         tv.Nodes[0].Nodes.Add("附則");
-                        tv.Nodes[0].Nodes[1].Tag = "f0";
+                        tv.Nodes[0].Nodes[1].Tag = data_version == "1" ? "fff0" : "f0";
 
                         tv2.Nodes[0].Nodes.Add("附則");
-                        tv2.Nodes[0].Nodes[1].Tag = "f0";
+                        tv2.Nodes[0].Nodes[1].Tag = data_version == "1" ? "fff0" : "f0";
                         wInt3 = 1;
                         wInt15 = 1;
                     }
@@ -1925,7 +1924,7 @@ namespace elaws
         {
            
 
-            // Tags are anchor ids, or "honsoku", "f0", "bbb0" and "000" for the group nodes. A tag
+            // Tags are anchor ids, or "honsoku", "fff0" ("f0" in old files), "bbb0" and "000" for the group nodes. A tag
             // with no matching id leaves the view where the browser puts it.
             string node = treeView1.SelectedNode.Tag.ToString();
 
@@ -2671,7 +2670,9 @@ namespace elaws
         private void 最新のカラー設定を取得するをToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Microsoft.VisualBasic.Devices.Network my = new Microsoft.VisualBasic.Devices.Network();
-            my.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["css_site"] + "/data/law_view.css", libraryfolder + "\\css\\law_view.css", "", "", true, 6000, true, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+            // No progress dialog (showUI false): Mono's dialog has no controls and throws after the
+            // old stylesheet has been deleted.
+            my.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["css_site"] + "/data/law_view.css", libraryfolder + "\\css\\law_view.css", "", "", false, 6000, true, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
         }
 
         private void toolStripButton12_Click(object sender, EventArgs e)

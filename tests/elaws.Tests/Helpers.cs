@@ -27,6 +27,8 @@ namespace elaws.Tests
         {
             folder = NewFolder();
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // The handlers' awaits come back through the message loop, as in the program.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form1 form = new Form1();
             form.CommonAD = folder;
             form.hozonfolder = folder;
@@ -52,6 +54,36 @@ namespace elaws.Tests
             {
                 ((Button)item).PerformClick();
             }
+        }
+
+        // A law page of the stand-in law site, saved as a local file whose path holds "detail" as
+        // the site's detail URL does.
+        public static string DetailPage(string folder, string lawId)
+        {
+            string page = Path.Combine(folder, "detail", lawId + ".html");
+            Directory.CreateDirectory(Path.GetDirectoryName(page));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", lawId + ".html"), page);
+            return page;
+        }
+
+        // Pumps the message loop for a while, so that the async handlers run on after their await.
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        // Waits, pumping, until webBrowser1 has loaded a page fetched over http.
+        public static void Loaded(Form1 form)
+        {
+            do
+            {
+                Application.DoEvents();
+            } while (form.webBrowser1.IsBusy);
         }
 
         // Runs the action while a timer closes every message box that opens, and returns their
