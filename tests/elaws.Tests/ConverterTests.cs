@@ -10,15 +10,10 @@ namespace elaws.Tests
     {
         const string Name = "サンプル所得税法（令和2年4月1日）【最終更新：令和元年十二月十日公布（令和元年法律第百号）改正】";
 
-        // カラー化 on a detail page; its last line (the zoom label, through DomWindow) is one that
-        // Mono refuses.
         static Form1 Colorize(string lawId, out string folder, out string page)
         {
             Form1 form = Helpers.NewForm1(out folder);
-            page = Helpers.DetailPage(folder, lawId);
-            form.webBrowser1.Navigate(page);
-            Form1 f = form;
-            Assert.Throws<NotSupportedException>(() => Helpers.Click(f, "toolStripButton2"));
+            page = Helpers.Colorize(form, folder, lawId);
             return form;
         }
 

@@ -80,8 +80,7 @@ namespace elaws.Tests
             Form1 form = Helpers.NewForm1(out folder);
             foreach (string lawId in new[] { "502AC0000000001", "503AC0000000002" })
             {
-                form.webBrowser1.Navigate(Helpers.DetailPage(folder, lawId));
-                Assert.Throws<NotSupportedException>(() => Helpers.Click(form, "toolStripButton2"));
+                Helpers.Colorize(form, folder, lawId);
             }
             Directory.CreateDirectory(Path.Combine(folder, "chourisetting"));
             File.WriteAllText(Path.Combine(folder, "chourisetting", "radio.ini"), "所得税,消費税", Encoding.UTF8);

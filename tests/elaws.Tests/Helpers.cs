@@ -66,6 +66,16 @@ namespace elaws.Tests
             return page;
         }
 
+        // カラー化 on that page of the law site; its last line (the zoom label, through DomWindow)
+        // is one that Mono refuses.
+        public static string Colorize(Form1 form, string folder, string lawId)
+        {
+            string page = DetailPage(folder, lawId);
+            form.webBrowser1.Navigate(page);
+            Assert.Throws<NotSupportedException>(() => Click(form, "toolStripButton2"));
+            return page;
+        }
+
         // Pumps the message loop for a while, so that the async handlers run on after their await.
         public static void Pump(int milliseconds)
         {

@@ -15,8 +15,7 @@ namespace elaws.Tests
         {
             string folder;
             Form1 form = Helpers.NewForm1(out folder);
-            form.webBrowser1.Navigate(Helpers.DetailPage(folder, "502AC0000000001"));
-            Assert.Throws<NotSupportedException>(() => Helpers.Click(form, "toolStripButton2"));
+            Helpers.Colorize(form, folder, "502AC0000000001");
             html = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "chouri-jr"), "*.html").Single());
             return form;
         }
