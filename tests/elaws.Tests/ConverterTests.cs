@@ -37,7 +37,7 @@ namespace elaws.Tests
             Assert.DoesNotContain("TOCChapterTitle", html);
             Assert.DoesNotContain("<title>", html);
 
-            Assert.Equal("条文調理師Jr. Ver0.0.22  " + Name, form.Text);
+            Assert.Equal(form.form_title + "  " + Name, form.Text);
             Assert.Equal(new Uri(saved), form.webBrowser1.Url);
             TreeView tree = Helpers.Field<TreeView>(form, "treeView1");
             TreeNode honsoku = tree.Nodes[0].Nodes[0];

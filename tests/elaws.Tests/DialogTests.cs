@@ -99,7 +99,7 @@ namespace elaws.Tests
             laws.SelectedIndex = 0;
             // Open_law's last lines (the zoom label, through DomWindow) are ones Mono refuses.
             Assert.Throws<NotSupportedException>(() => Helpers.Click(list, "button1"));
-            Assert.Equal("条文調理師Jr. Ver0.0.22   " + name, form.Text);
+            Assert.Equal(form.form_title + "   " + name, form.Text);
             Assert.Equal(name, Helpers.Field<TreeView>(form, "treeView1").Nodes[0].Text);
             Assert.Equal(new Uri(Path.Combine(folder, "chouri-jr", name + ".html")), form.webBrowser1.Url);
         }
