@@ -77,6 +77,7 @@ namespace elaws
             {
                 MessageBox.Show("初期設定が適切に行われていないため、アプリケーションを終了します。");
                 Close();
+                return;
             }
 
            // radio.ini is created with a default list of law-name keywords the first time it is
@@ -90,7 +91,7 @@ namespace elaws
             }
 
             string add;
-            add = Directory.GetCurrentDirectory() + "\\law_view.css";
+            add = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "law_view.css");
 
             libraryfolder = hozonfolder + "\\chouri-jr";
 
@@ -123,7 +124,7 @@ namespace elaws
             {
                 if (!File.Exists(libraryfolder + "\\css\\" + css))
                 {
-                    File.Copy(Directory.GetCurrentDirectory() + "\\" + css, libraryfolder + "\\css\\" + css);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, css), libraryfolder + "\\css\\" + css);
                 }
             }
             this.Text = form_title;
@@ -453,6 +454,8 @@ namespace elaws
                                     else
                                     {
                                         no_j3 = joubun_no0(no_j);
+                                        // Items before any paragraph number belong to paragraph 1.
+                                        no_p3 = "1";
                                         // The article anchor is the 10-digit key from joubun_no0
                                         // followed by "001000000", so it doubles as the anchor for
                                         // paragraph 1. For 第三条の二, the id is "0003002000" +
@@ -493,9 +496,8 @@ namespace elaws
                                     no_iNum = kan_to_san(no_i2);
 
                                     // Items are anchored with the current article and paragraph,
-                                    // plus the item number padded to six digits. The replacement
-                                    // only fires when the line also holds "ParagraphNum".
-                                    line = Regex.Replace(line, "ParagraphNum\">", "ParagraphNum\"" + " id=\"" + no_j3 + no_p3.PadLeft(3, '0') + no_iNum.PadLeft(6, '0') + "\">" + " ");
+                                    // plus the item number padded to six digits.
+                                    line = Regex.Replace(line, "ItemTitle\">", "ItemTitle\"" + " id=\"" + no_j3 + no_p3.PadLeft(3, '0') + no_iNum.PadLeft(6, '0') + "\">" + " ");
 
                                 }
                                 else if(line.Contains("<span>附　則"))
@@ -1097,7 +1099,7 @@ namespace elaws
 
 
 
-            return out_data1 + 12 + out_data3;
+            return out_data1 + out_data2 + out_data3;
         }
 
         string joubun_no3(string CBData)
@@ -1524,6 +1526,10 @@ namespace elaws
             tv.BeginUpdate();
             tv2.BeginUpdate();
 
+            // A gap in the numbering throws in the loop; the reader is closed and the trees are
+            // released all the same.
+            try
+            {
             while (!sr.EndOfStream)
             {
                 string line = sr.ReadLine();
@@ -1838,7 +1844,7 @@ namespace elaws
                     }
                 }
 
-                else if (wInt14 == 1)
+                else if (wInt14 == 1 && wInt1 == 0)
                 {
                     if (wInt3 == 0)
                     {
@@ -1903,14 +1909,16 @@ namespace elaws
 
             }
 
-
-            sr.Close();
-
             tv.Nodes[0].Expand();
             tv.Nodes[0].Nodes[0].Expand();
             tv2.ExpandAll();
-            tv.EndUpdate();
-            tv2.EndUpdate();
+            }
+            finally
+            {
+                sr.Close();
+                tv.EndUpdate();
+                tv2.EndUpdate();
+            }
 
         }
         #endregion
@@ -2023,6 +2031,7 @@ namespace elaws
             houname = Path.GetFileNameWithoutExtension(law_pass);
             StreamReader re = new StreamReader(law_pass, Encoding.GetEncoding("utf-8"));
             string titles = re.ReadLine();
+            re.Close();
             string[] wkwk = new string[5];
             // A metadata line with fewer than five fields throws here.
             if (!titles.Contains("DOCTYPE"))
@@ -2699,9 +2708,9 @@ namespace elaws
             }
             else
             {
-                // The text after 法 up to the closing bracket is dropped, so the search uses the
-                // bare law name.
-                keyword = Regex.Replace(houname, @"法.+）", "法");
+                // The effective date and last update in brackets are dropped, as on the button, so
+                // the search uses the bare law name.
+                keyword = Regex.Replace(houname, "(^.+?)(（.+)", "$1");
             }
 
             Process.Start(yahoo1 + System.Web.HttpUtility.UrlEncode(keyword) + yahoo2);
