@@ -2469,13 +2469,10 @@ namespace elaws
         private void Wb_zoom(int zoom)
         {
             SHDocVw.WebBrowser wb_active = (SHDocVw.WebBrowser)webBrowser1.ActiveXInstance;
-            // 0x3f is OLECMDID_OPTICAL_ZOOM, which takes a percentage in zoomSize.
-            int ExecWB = 0x0000003f;
-            int OLECMDEXECOPT_DONTPROMPTUSER = 0x0000002;
-
+            // OLECMDID_OPTICAL_ZOOM takes a percentage in zoomSize.
             object zoomSize = zoom;
             object val = IntPtr.Zero;
-            wb_active.ExecWB((SHDocVw.OLECMDID)ExecWB, (SHDocVw.OLECMDEXECOPT)OLECMDEXECOPT_DONTPROMPTUSER, ref zoomSize, ref val);
+            wb_active.ExecWB(SHDocVw.OLECMDID.OLECMDID_OPTICAL_ZOOM, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref zoomSize, ref val);
 
         }
 
@@ -2561,14 +2558,12 @@ namespace elaws
 
             toolStripSplitButton1.Text = num.ToString() + "%";
             var wb_active = (SHDocVw.WebBrowser)webBrowser1.ActiveXInstance;
-            int ExecWB = 0x0000003f;
-            int OLECMDEXECOPT_DONTPROMPTUSER = 0x0000002;
 
 
             object zoomSize = num;
             object val = IntPtr.Zero;
 
-            wb_active.ExecWB((SHDocVw.OLECMDID)ExecWB, (SHDocVw.OLECMDEXECOPT)OLECMDEXECOPT_DONTPROMPTUSER, ref zoomSize, ref val);
+            wb_active.ExecWB(SHDocVw.OLECMDID.OLECMDID_OPTICAL_ZOOM, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref zoomSize, ref val);
         }
 
         private void toolStripTextBox6_Click(object sender, EventArgs e)
