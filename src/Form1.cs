@@ -163,8 +163,6 @@ namespace elaws
             }
             else
             {
-                var hou_url = webBrowser1.Url.ToString();
-               
                 var web1doc1 = webBrowser1.Document.Body.InnerHtml;
               
                 int startfrg1=0;
@@ -174,7 +172,6 @@ namespace elaws
                 int nobetsu1 = 0;
                 int nobetsu3 = 0;
                 string lawnum="";
-                string kijun_date="";
                 string saisyu_henkou="";
                 string kakka_saishin="";
                 int int_j1 = 0;
@@ -252,13 +249,13 @@ namespace elaws
                             {
                                 // When the page shows a reference date, that date is taken from the
                                 // line as in the last branch.
-                                tmpline = Regex.Replace(line, "(^.+?)([令和|平成|昭和|大正|明治].+?した日)(.+)", "$2").ToString();
+                                tmpline = Regex.Replace(line, "(^.+?)([令和|平成|昭和|大正|明治].+?した日)(.+)", "$2");
                                 kakka_saishin = Date_suuji(tmpline).Replace("令和0年", "令和元年");
 
                             }
                             else if (line.Contains("の日"))
                             {
-                                tmpline = Regex.Replace(line, @"(^.+?：)(.+?した日)(.+)", "$2").ToString();
+                                tmpline = Regex.Replace(line, @"(^.+?：)(.+?した日)(.+)", "$2");
                                 tmpline = Regex.Replace(tmpline, "<.+?>", "");
                                 tmpline = tmpline.Replace("\u3000", "");
                                 kakka_saishin = tmpline.TrimStart();
@@ -268,7 +265,7 @@ namespace elaws
                                 // The character class here matches single characters, not era
                                 // names, so the match begins at the first of those characters
                                 // before "した日".
-                                tmpline = Regex.Replace(line, "(^.+?)([令和|平成|昭和|大正|明治].+?した日)(.+)", "$2").ToString();
+                                tmpline = Regex.Replace(line, "(^.+?)([令和|平成|昭和|大正|明治].+?した日)(.+)", "$2");
                                 kakka_saishin = Date_suuji(tmpline);
                                 // Date_suuji turns a first year into 0, so 令和0年 is rewritten as
                                 // 令和元年.
@@ -280,7 +277,7 @@ namespace elaws
                         if (line.Contains("最終更新："))
                         {
                             string wk="";
-                            wk = Regex.Replace(line, "<.+?>", "").ToString();
+                            wk = Regex.Replace(line, "<.+?>", "");
                             saisyu_henkou = Regex.Replace(wk.Trim(), "\u3000", "", RegexOptions.IgnoreCase);
                         }
 
@@ -773,9 +770,7 @@ namespace elaws
 
             }
           
-            string okaerinasai = st1;
-
-            return okaerinasai;
+            return st1;
         }
         #endregion
 
@@ -1165,21 +1160,21 @@ namespace elaws
                 
                 out_data3 = CBData.Substring(out_data1.Length + out_data2.Length-1) ;
 
-                return "第" + Convert.ToInt16(kan_to_san(out_data1)).ToString() + "条の" + Convert.ToInt16(kan_to_san(out_data2)).ToString() + "の" + Convert.ToInt16(kan_to_san(out_data3)).ToString();
+                return "第" + kan_to_san(out_data1) + "条の" + kan_to_san(out_data2) + "の" + kan_to_san(out_data3);
             }
             else if (count == 1)
             {
                 out_data1 = Regex.Match(CBData, "第.+条").ToString();
                 out_data2 = CBData.Substring(out_data1.Length-1);
                 out_data3 = "";
-                return "第" + Convert.ToInt16(kan_to_san(out_data1)).ToString() + "条の" + Convert.ToInt16(kan_to_san(out_data2)).ToString();
+                return "第" + kan_to_san(out_data1) + "条の" + kan_to_san(out_data2);
             }
             else if (count == 0)
             {
                 out_data1 = Regex.Match(CBData, "第.+条").ToString();
                 out_data2 = "";
                 out_data3 = "";
-                return "第" + Convert.ToInt16(kan_to_san(out_data1)).ToString() + "条";
+                return "第" + kan_to_san(out_data1) + "条";
             }
             else
             {
@@ -1191,8 +1186,6 @@ namespace elaws
 
         private async void toolStripButton4_Click(object sender, EventArgs e)
         {
-            // This local libraryfolder shadows the static field but is not used afterwards.
-            string libraryfolder = CommonAD + "\\chouri-jr";
             string j1 = toolStripTextBox2.Text.PadLeft(4, '0');
             string j2 = toolStripTextBox3.Text.PadLeft(3, '0');
             string j3 = toolStripTextBox4.Text.PadLeft(3, '0');
@@ -1376,8 +1369,8 @@ namespace elaws
                     
                     no_h = no_h + 1;
                     // The part anchor is taken from the id attribute on the title line.
-                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1").ToString();
-                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1").ToString();
+                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1");
+                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     no_s = 0;
                     no_ss = 0;
                     no_d = 0;
@@ -1395,9 +1388,9 @@ namespace elaws
                     no_s = no_s + 1;
                     // A second replace trims everything after the id value's closing quote,
                     // because the line may hold more attributes.
-                    no_j = Regex.Replace(line, "^.+id=\"(.*)?\".+", "$1").ToString();
+                    no_j = Regex.Replace(line, "^.+id=\"(.*)?\".+", "$1");
                     no_j = Regex.Replace(no_j, "\".+", "");
-                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1").ToString();
+                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     filedata = Regex.Replace(filedata, "<.+?>", "");
                     no_ss = 0;
                     no_d = 0;
@@ -1412,8 +1405,8 @@ namespace elaws
                 {
                     
                     no_ss = no_ss + 1;
-                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1").ToString();
-                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1").ToString();
+                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1");
+                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     filedata = Regex.Replace(filedata, "<.+?.>", "");
                     no_d = 0;
                     no_j_num = 0;
@@ -1427,8 +1420,8 @@ namespace elaws
                 {
 
                     no_d = no_d + 1;
-                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1").ToString();
-                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1").ToString();
+                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1");
+                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     filedata = Regex.Replace(filedata, "<.+?.>", "");
                     no_j_num = 0;
                     no_p_num = 0;
@@ -1441,8 +1434,8 @@ namespace elaws
                 {
                    
                     no_j_num = no_j_num + 1;
-                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1").ToString();
-                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1").ToString();
+                    no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1");
+                    filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     filedata = Regex.Replace(filedata, "<.+?.>", "");
                     no_p_num = 0;
                     no_i_num = 0;
@@ -2010,11 +2003,7 @@ namespace elaws
             nen = kan_to_san(nen);
             tsuki = kan_to_san(tsuki);
             hi = kan_to_san(hi);
-            string re = "";
-            re = gengo + nen + "年" + tsuki + "月" + hi + "日";
-
-
-            return re;
+            return gengo + nen + "年" + tsuki + "月" + hi + "日";
         }
         #endregion
 
@@ -2393,12 +2382,6 @@ namespace elaws
                 HtmlDocument htmldoc = webBrowser1.Document;
                 mshtml.IHTMLDocument2 doc2 = htmldoc.DomDocument as mshtml.IHTMLDocument2;
 
-                mshtml.IHTMLTxtRange wrange
-                = ((doc2.body as mshtml.IHTMLBodyElement).createTextRange());
-
-
-                mshtml.IHTMLBodyElement htmlbody = (doc2.body as mshtml.IHTMLBodyElement);
-
                 mshtml.IHTMLTxtRange range = (doc2.selection).createRange() as mshtml.IHTMLTxtRange;
                 // For a backward search, the range is widened to the document start and its end
                 // pulled one character back, so the current hit is not found again.
@@ -2435,9 +2418,6 @@ namespace elaws
             {
                 HtmlDocument htmldoc = webBrowser1.Document;
                 mshtml.IHTMLDocument2 doc2 = htmldoc.DomDocument as mshtml.IHTMLDocument2;
-
-                mshtml.IHTMLTxtRange wrange
-                = ((doc2.body as mshtml.IHTMLBodyElement).createTextRange());
 
                 mshtml.IHTMLTxtRange range = (doc2.selection).createRange() as mshtml.IHTMLTxtRange;
                 // For a forward search, the start moves one character past the current selection,

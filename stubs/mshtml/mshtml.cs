@@ -13,7 +13,6 @@ namespace mshtml
     public interface IHTMLDocument2
     {
         IHTMLSelectionObject selection { get; }
-        object body { get; }
     }
 
     public interface IHTMLSelectionObject
@@ -30,11 +29,6 @@ namespace mshtml
     {
         int scrollLeft { get; }
         int scrollTop { get; }
-    }
-
-    public interface IHTMLBodyElement
-    {
-        IHTMLTxtRange createTextRange();
     }
 
     public interface IHTMLTxtRange
