@@ -904,7 +904,7 @@ namespace elaws
 
             // The loop stops one character before the end, so a "の" in the last position is not
             // counted.
-            for (int i = 0, loopTo = CBData.Length - 1 - 1; i <= loopTo; i++)
+            for (int i = 0; i < CBData.Length - 1; i++)
             {
                 if (CBData.Substring(i, 1) == "の")
                 {
@@ -1142,7 +1142,7 @@ namespace elaws
             string out_data3 = "";
             int count = 0;
 
-            for (int i = 0, loopTo = CBData.Length - 1 - 1; i <= loopTo; i++)
+            for (int i = 0; i < CBData.Length - 1; i++)
             {
                 if (CBData.Substring(i, 1) == "の")
                 {
@@ -2528,7 +2528,7 @@ namespace elaws
             }
             else if (num <= 100)
             {
-                num = num - 4 - 1;
+                num = num - 5;
             }
             else if (num <= 115)
             {
