@@ -636,8 +636,8 @@ namespace elaws
                 dynamic screen = document.screen;
                 // deviceXDPI scaled against 96 DPI gives the zoom shown on the button. 96 shows
                 // 100%, and 120 shows 125%.
-                int num = screen.deviceXDPI * 100 / 96;
-                toolStripSplitButton1.Text = num.ToString() + "%";
+                int zoom = screen.deviceXDPI * 100 / 96;
+                toolStripSplitButton1.Text = zoom.ToString() + "%";
 
                 //書店を探す
 
@@ -2042,8 +2042,8 @@ namespace elaws
             //ブラウザの表示倍率
             var document = (mshtml.IHTMLWindow2)webBrowser1.Document.Window.DomWindow;
             dynamic screen = document.screen;
-            int num = screen.deviceXDPI * 100 / 96;
-            toolStripSplitButton1.Text = num.ToString() + "%";
+            int zoom = screen.deviceXDPI * 100 / 96;
+            toolStripSplitButton1.Text = zoom.ToString() + "%";
         }
         #endregion
 
@@ -2091,8 +2091,8 @@ namespace elaws
                 //ブラウザの表示倍率
                 var document2 = (mshtml.IHTMLWindow2)webBrowser1.Document.Window.DomWindow;
                 dynamic screen = document2.screen;
-                int num = screen.deviceXDPI * 100 / 96;
-                toolStripSplitButton1.Text = num.ToString() + "%";
+                int zoom = screen.deviceXDPI * 100 / 96;
+                toolStripSplitButton1.Text = zoom.ToString() + "%";
             }
 
             else
@@ -2520,27 +2520,27 @@ namespace elaws
             var document = (mshtml.IHTMLWindow2)webBrowser1.Document.Window.DomWindow;
             dynamic screen = document.screen;
 
-            int num = screen.deviceXDPI * 100 / 96;
-            if (num < 80 || num > 115)
+            int zoom = screen.deviceXDPI * 100 / 96;
+            if (zoom < 80 || zoom > 115)
             {
-                num = 100;
+                zoom = 100;
 
             }
-            else if (num <= 100)
+            else if (zoom <= 100)
             {
-                num = num - 5;
+                zoom = zoom - 5;
             }
-            else if (num <= 115)
+            else if (zoom <= 115)
             {
-                num = num + 4;
+                zoom = zoom + 4;
             }
 
 
-            toolStripSplitButton1.Text = num.ToString() + "%";
+            toolStripSplitButton1.Text = zoom.ToString() + "%";
             var wb_active = (SHDocVw.WebBrowser)webBrowser1.ActiveXInstance;
 
 
-            object zoomSize = num;
+            object zoomSize = zoom;
             object val = IntPtr.Zero;
 
             wb_active.ExecWB(SHDocVw.OLECMDID.OLECMDID_OPTICAL_ZOOM, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref zoomSize, ref val);
@@ -2557,7 +2557,7 @@ namespace elaws
         /// Enter runs the law-name search. Any other key restores the black text colour that
         /// replaces the grey placeholder.
         /// </summary>
-        private void toolStripTextBox1_KeyDown(object sender, KeyPressEventArgs e)
+        private void toolStripTextBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (toolStripTextBox1.Text == "")
             {
@@ -2574,7 +2574,7 @@ namespace elaws
             }
         }
 
-        private void toolStripTextbox1_Click(object sender, EventArgs e)
+        private void toolStripTextBox1_Click(object sender, EventArgs e)
         {
             // The placeholder text is cleared on the first click so it is not searched for.
             if (toolStripTextBox1.Text == "ここに法令名を入力")
@@ -2672,8 +2672,8 @@ namespace elaws
         #region 書籍リンク取得
         private void toolStripButton14_Click(object sender, EventArgs e)
         {
-            string yahoo1 = "https://www.amazon.co.jp/s/ref=as_li_ss_tl?__mk_ja_JP=%E3%82%AB%E3%82%BF%E3%82%AB%E3%83%8A&url=search-alias=aps&field-keywords=";
-            string yahoo2 = "&linkCode=sl2&tag=YOUR_ASSOCIATE_TAG&linkId=YOUR_LINK_ID";
+            string amazon1 = "https://www.amazon.co.jp/s/ref=as_li_ss_tl?__mk_ja_JP=%E3%82%AB%E3%82%BF%E3%82%AB%E3%83%8A&url=search-alias=aps&field-keywords=";
+            string amazon2 = "&linkCode=sl2&tag=YOUR_ASSOCIATE_TAG&linkId=YOUR_LINK_ID";
             string keyword;
 
             if (houname == "")
@@ -2688,7 +2688,7 @@ namespace elaws
                 keyword = Regex.Replace(houname, "(^.+?)(（.+)", "$1");
             }
 
-            Process.Start(yahoo1 + System.Web.HttpUtility.UrlEncode(keyword) + yahoo2);
+            Process.Start(amazon1 + System.Web.HttpUtility.UrlEncode(keyword) + amazon2);
 
 
         }
