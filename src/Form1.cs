@@ -1258,9 +1258,9 @@ namespace elaws
             int no_s = 0; //章番号
             int no_ss = 0; //節番号
             int no_d = 0; //款番号
-            int no_j_num = 0; //目番号
-            int no_p_num = 0; //条番号
-            int no_i_num = 0; //項番号
+            int moku_num = 0; //目番号
+            int jou_num = 0; //条番号
+            int kou_num = 0; //項番号
             int nf_bbb_Num = 0; //別表番号
             int fu_rei_Ac = 0;//ParagraphSentence_noiの判定
 
@@ -1286,7 +1286,7 @@ namespace elaws
                 else if(line.Contains("附　則"))
                 {
                     line = Regex.Replace(line, "<.+?>", "");
-                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
 
                     // Files saved with data version "1" use "fff" and "bbb" anchors. Any other
                     // version gets the shorter "f" and "b" prefixes.
@@ -1299,7 +1299,7 @@ namespace elaws
                         html003.AppendLine(nobetsu + "," + line + "," + "f" + hu_num.ToString());
                     }
                     hu_num = hu_num + 1;
-                    no_i_num = 0;
+                    kou_num = 0;
                 }
                 else if (line.Contains("ParagraphSentence_noi"))
                 {
@@ -1323,8 +1323,8 @@ namespace elaws
                     // The article counter runs across the whole division and is reset only by a
                     // higher heading. The tree uses it as a child index, so the articles under one
                     // heading must arrive in order.
-                    no_p_num = no_p_num + 1;
-                    no_i_num = 0;
+                    jou_num = jou_num + 1;
+                    kou_num = 0;
                    
                     jou_text = Regex.Match(line, "第.+?\u3000").ToString();
                     if (jou_text.Contains("及び第"))
@@ -1341,7 +1341,7 @@ namespace elaws
                         jou_text = Regex.Replace(jou_text, "<.+?>", "");
                         jou_text = joubun_no4(jou_text);
                         jou_text = Strings.StrConv(jou_text, VbStrConv.Narrow, 0);
-                        nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                        nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
                         html003.AppendLine(nobetsu + "," + jou_text + filedata + "," + no_j);
                         filedata = "";
                     }
@@ -1354,13 +1354,13 @@ namespace elaws
                         no_j = (data_version == "1" ? "fff" : "f") + no_j;
                     }
                    
-                     no_i_num = no_i_num + 1;
+                     kou_num = kou_num + 1;
 
                     // Only paragraph numbers written in full-width digits match. The "|"
                     // characters inside the class also match a literal "|".
                     jou_text  = Regex.Match(line, @"[１|２|３|４|５|６|７|８|９|].*?\u3000").ToString();
                     jou_text = jou_text.Replace("\u3000", "");
-                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
                     html003.AppendLine(nobetsu + "," + filedata + jou_text + "," + no_j);
                     filedata = "";
                 }
@@ -1374,10 +1374,10 @@ namespace elaws
                     no_s = 0;
                     no_ss = 0;
                     no_d = 0;
-                    no_j_num = 0;
-                    no_p_num = 0;
-                    no_i_num = 0;
-                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                    moku_num = 0;
+                    jou_num = 0;
+                    kou_num = 0;
+                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
                     html003.AppendLine(nobetsu + "," + filedata + "," + no_j);
                     filedata = "";
                    
@@ -1394,10 +1394,10 @@ namespace elaws
                     filedata = Regex.Replace(filedata, "<.+?>", "");
                     no_ss = 0;
                     no_d = 0;
-                    no_j_num = 0;
-                    no_p_num = 0;
-                    no_i_num = 0;
-                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                    moku_num = 0;
+                    jou_num = 0;
+                    kou_num = 0;
+                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
                     html003.AppendLine(nobetsu + "," +filedata + "," + no_j);
                     filedata = "";
                 }
@@ -1409,10 +1409,10 @@ namespace elaws
                     filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     filedata = Regex.Replace(filedata, "<.+?.>", "");
                     no_d = 0;
-                    no_j_num = 0;
-                    no_p_num = 0;
-                    no_i_num = 0;
-                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                    moku_num = 0;
+                    jou_num = 0;
+                    kou_num = 0;
+                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
                     html003.AppendLine(nobetsu + "," +  filedata + "," + no_j);
                     filedata = "";
                 }
@@ -1423,23 +1423,23 @@ namespace elaws
                     no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1");
                     filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     filedata = Regex.Replace(filedata, "<.+?.>", "");
-                    no_j_num = 0;
-                    no_p_num = 0;
-                    no_i_num = 0;
-                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                    moku_num = 0;
+                    jou_num = 0;
+                    kou_num = 0;
+                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
                     html003.AppendLine(nobetsu + ","  + filedata + "," + no_j);
                     filedata = "";
                 }
                 else if (line.Contains("DivisionTitle"))
                 {
                    
-                    no_j_num = no_j_num + 1;
+                    moku_num = moku_num + 1;
                     no_j = Regex.Replace(line, "^.+id=\"(.+)?\".+", "$1");
                     filedata = Regex.Replace(line, "^.+?>(.+)?(</d.+)", "$1");
                     filedata = Regex.Replace(filedata, "<.+?.>", "");
-                    no_p_num = 0;
-                    no_i_num = 0;
-                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + no_j_num.ToString().PadLeft(2, '0') + no_p_num.ToString().PadLeft(3, '0') + no_i_num.ToString().PadLeft(2, '0');
+                    jou_num = 0;
+                    kou_num = 0;
+                    nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
                     html003.AppendLine(nobetsu + "," + filedata + "," + no_j);
                     filedata = "";
                 }
@@ -1485,26 +1485,26 @@ namespace elaws
             tv.Nodes.Clear();
             tv2.Nodes.Clear();
 
-            int wInt1 = 0;
-            int wInt2 = 0;
-            int wInt3 = 0;
-            int wInt4 = 0;
-            int wInt5 = 0;
+            int bbb_frg = 0;
+            int bbb_node_frg = 0;
+            int hu_node_frg = 0;
+            int no_h = 0;
+            int no_s = 0;
 
-            int wInt6 = 0;
-            int wInt7 = 0;
-            int wInt8 = 0;
-            int wInt9 = 0;
-            int wInt10 = 0;
-            int wInt11 = 0;
-            int wInt12 = 0;
-            int wInt16 = 0;
-            int wInt13 = 1;
+            int no_ss = 0;
+            int no_d = 0;
+            int moku_num = 0;
+            int jou_num = 0;
+            int kou_num = 0;
+            int hu_num = 0;
+            int hu_jou_num = 0;
+            int bbb_num = 0;
+            int tv2_jou_num = 1;
 
-            int wInt14 = 0;
+            int hu_frg = 0;
 
             //附則の有無による別表の位置
-            int wInt15 = 0;
+            int hu_umu = 0;
 
             tv.Nodes.Add(houname);
             tv2.Nodes.Add(houname);
@@ -1529,59 +1529,59 @@ namespace elaws
                 string[] line2 = line.Split(',');
 
                 // The fixed offsets match the 2+2+2+2+2+3+2 layout written by Mokuji.
-                wInt4 = int.Parse(line2[0].Substring(0, 2));
-                wInt5 = int.Parse(line2[0].Substring(2, 2));
-                wInt6 = int.Parse(line2[0].Substring(4, 2));
-                wInt7 = int.Parse(line2[0].Substring(6, 2));
-                wInt8 = int.Parse(line2[0].Substring(8, 2));
-                wInt9 = int.Parse(line2[0].Substring(10, 3));
-                wInt10 = int.Parse(line2[0].Substring(13, 2));
+                no_h = int.Parse(line2[0].Substring(0, 2));
+                no_s = int.Parse(line2[0].Substring(2, 2));
+                no_ss = int.Parse(line2[0].Substring(4, 2));
+                no_d = int.Parse(line2[0].Substring(6, 2));
+                moku_num = int.Parse(line2[0].Substring(8, 2));
+                jou_num = int.Parse(line2[0].Substring(10, 3));
+                kou_num = int.Parse(line2[0].Substring(13, 2));
 
                 if (line2[1].Contains("附　則"))
                 {
-                    wInt14 = 1;
-                    wInt1 = 0;
+                    hu_frg = 1;
+                    bbb_frg = 0;
                 }
                 // 別表第 entries after a 附則 are added under a 別表 node, and not as supplementary
                 // provisions.
-                if (line2[1].Contains("別表第") && wInt14 == 1)
+                if (line2[1].Contains("別表第") && hu_frg == 1)
                 {
-                    wInt1 = 1;
+                    bbb_frg = 1;
                 }
 
-                if (wInt14 == 0)
+                if (hu_frg == 0)
                 {
-                    if (wInt4 == 0)
+                    if (no_h == 0)
                     {
-                        if (wInt5 == 0)
+                        if (no_s == 0)
                         {
-                            if (wInt6 == 0)
+                            if (no_ss == 0)
                             {
-                                if (wInt7 == 0)
+                                if (no_d == 0)
                                 {
-                                    if (wInt8 == 0)
+                                    if (moku_num == 0)
                                     {
-                                        if (wInt10 == 0)
+                                        if (kou_num == 0)
                                         {
                                             tv.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
                                             
                                             // A top-level article is placed at index article-order
                                             // - 1. This works only when the law has no higher
                                             // headings, so the articles sit directly under 本則.
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt9 - 1].Tag = line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[jou_num - 1].Tag = line2[2];
 
                                             tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                            // wInt13 counts the articles added to the flat list.
+                                            // tv2_jou_num counts the articles added to the flat list.
                                             // It is used as their index because the keys restart
                                             // under each chapter.
-                                            tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                            wInt13 = wInt13 + 1;
+                                            tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                            tv2_jou_num = tv2_jou_num + 1;
                                             
                                         }
                                         else
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                             
                                         }
                                     }
@@ -1590,107 +1590,107 @@ namespace elaws
                         }
                         else
                         {
-                            if (wInt6 == 0)
+                            if (no_ss == 0)
                             {
-                                if (wInt9 == 0)
+                                if (jou_num == 0)
                                 {
                                     tv.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                    tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Tag = line2[2];
+                                    tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Tag = line2[2];
                                 }
                                 else
                                 {
-                                    if (wInt10 == 0)
+                                    if (kou_num == 0)
                                     {
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes.Add(line2[1]);
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                        tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes.Add(line2[1]);
+                                        tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                         tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                        tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                        wInt13 = wInt13 + 1;
+                                        tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                        tv2_jou_num = tv2_jou_num + 1;
                                     }
                                     else
                                     {
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                        tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                        tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                     }
                                 }
                             }
                             else
                             {
-                                if (wInt7 == 0)
+                                if (no_d == 0)
                                 {
-                                    if (wInt9 == 0)
+                                    if (jou_num == 0)
                                     {
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes.Add(line2[1]);
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Tag= line2[2];
+                                        tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes.Add(line2[1]);
+                                        tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Tag= line2[2];
                                     }
                                     else
                                     {
-                                        if (wInt10 == 0)
+                                        if (kou_num == 0)
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                             tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                            tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                            wInt13 = wInt13 + 1;
+                                            tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                            tv2_jou_num = tv2_jou_num + 1;
                                         }
                                         else
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    if (wInt8 == 0)
+                                    if (moku_num == 0)
                                     {
-                                        if (wInt9 == 0)
+                                        if (jou_num == 0)
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Tag= line2[2];
                                         }
                                         else
                                         {
-                                            if (wInt10 == 0)
+                                            if (kou_num == 0)
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                                 tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                                tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                                wInt13 = wInt13 + 1;
+                                                tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                                tv2_jou_num = tv2_jou_num + 1;
                                             }
                                             else
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        if (wInt9 == 0)
+                                        if (jou_num == 0)
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Tag= line2[2];
                                         }
                                         else
                                         {
-                                            if (wInt10 == 0)
+                                            if (kou_num == 0)
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                                 tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                                tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                                wInt13 = wInt13 + 1;
+                                                tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                                tv2_jou_num = tv2_jou_num + 1;
                                             }
                                             else
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                             }
                                         }
                                     }
@@ -1700,134 +1700,134 @@ namespace elaws
                     }
                     else
                     {
-                        if (wInt5 == 0)
+                        if (no_s == 0)
                         {
-                            if (wInt9 == 0)
+                            if (jou_num == 0)
                             {
                                 tv.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Tag = line2[2];
+                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Tag = line2[2];
                             }
                             else
                             {
-                                if (wInt10 == 0)
+                                if (kou_num == 0)
                                 {
-                                    tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes.Add(line2[1]);
-                                    tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                    tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes.Add(line2[1]);
+                                    tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                     tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                    tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                    wInt13 = wInt13 + 1; 
+                                    tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                    tv2_jou_num = tv2_jou_num + 1; 
                                 }
                                 else
                                 {
-                                    tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                    tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                    tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                    tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                 }
                             }
                         }
                         else
                         {
-                            if (wInt6 == 0)
+                            if (no_ss == 0)
                             {
-                                if (wInt9 == 0)
+                                if (jou_num == 0)
                                 {
-                                    tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes.Add(line2[1]);
-                                    tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Tag = line2[2];
+                                    tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes.Add(line2[1]);
+                                    tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Tag = line2[2];
                                 }
                                 else
                                 {
-                                    if (wInt10 == 0)
+                                    if (kou_num == 0)
                                     {
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes.Add(line2[1]);
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                        tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes.Add(line2[1]);
+                                        tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                         tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                        tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                        wInt13 = wInt13 + 1;
+                                        tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                        tv2_jou_num = tv2_jou_num + 1;
                                     }
                                     else
                                     {
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                        tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                        tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                     }
                                 }
                             }
                             else
                             {
-                                if (wInt7 == 0)
+                                if (no_d == 0)
                                 {
-                                    if (wInt9 == 0)
+                                    if (jou_num == 0)
                                     {
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes.Add(line2[1]);
-                                        tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Tag= line2[2];
+                                        tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes.Add(line2[1]);
+                                        tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Tag= line2[2];
                                     }
                                     else
                                     {
-                                        if (wInt10 == 0)
+                                        if (kou_num == 0)
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                             tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                            tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                            wInt13 = wInt13 + 1;
+                                            tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                            tv2_jou_num = tv2_jou_num + 1;
                                         }
                                         else
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    if (wInt8 == 0)
+                                    if (moku_num == 0)
                                     {
-                                        if (wInt9 == 0)
+                                        if (jou_num == 0)
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Tag= line2[2];
                                         }
                                         else
                                         {
-                                            if (wInt10 == 0)
+                                            if (kou_num == 0)
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                                 tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                                tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                                wInt13 = wInt13 + 1;
+                                                tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                                tv2_jou_num = tv2_jou_num + 1;
                                             }
                                             else
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        if (wInt9 == 0)
+                                        if (jou_num == 0)
                                         {
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes.Add(line2[1]);
-                                            tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Tag= line2[2];
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes.Add(line2[1]);
+                                            tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Tag= line2[2];
                                         }
                                         else
                                         {
-                                            if (wInt10 == 0)
+                                            if (kou_num == 0)
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes[wInt9 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes[jou_num - 1].Tag= line2[2];
 
                                                 tv2.Nodes[0].Nodes[0].Nodes.Add(line2[1]);
-                                                tv2.Nodes[0].Nodes[0].Nodes[wInt13 - 1].Tag = line2[2];
-                                                wInt13 = wInt13 + 1;
+                                                tv2.Nodes[0].Nodes[0].Nodes[tv2_jou_num - 1].Tag = line2[2];
+                                                tv2_jou_num = tv2_jou_num + 1;
                                             }
                                             else
                                             {
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes[wInt9 - 1].Nodes.Add(line2[1]);
-                                                tv.Nodes[0].Nodes[0].Nodes[wInt4 - 1].Nodes[wInt5 - 1].Nodes[wInt6 - 1].Nodes[wInt7 - 1].Nodes[wInt8 - 1].Nodes[wInt9 - 1].Nodes[wInt10 - 1].Tag= line2[2];
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes[jou_num - 1].Nodes.Add(line2[1]);
+                                                tv.Nodes[0].Nodes[0].Nodes[no_h - 1].Nodes[no_s - 1].Nodes[no_ss - 1].Nodes[no_d - 1].Nodes[moku_num - 1].Nodes[jou_num - 1].Nodes[kou_num - 1].Tag= line2[2];
                                             }
                                         }
                                     }
@@ -1837,29 +1837,29 @@ namespace elaws
                     }
                 }
 
-                else if (wInt14 == 1 && wInt1 == 0)
+                else if (hu_frg == 1 && bbb_frg == 0)
                 {
-                    if (wInt3 == 0)
+                    if (hu_node_frg == 0)
                     {
                         tv.Nodes[0].Nodes.Add("附則");
                         tv.Nodes[0].Nodes[1].Tag = data_version == "1" ? "fff0" : "f0";
 
                         tv2.Nodes[0].Nodes.Add("附則");
                         tv2.Nodes[0].Nodes[1].Tag = data_version == "1" ? "fff0" : "f0";
-                        wInt3 = 1;
-                        wInt15 = 1;
+                        hu_node_frg = 1;
+                        hu_umu = 1;
                     }
                     // Inside 附則, a line starting with 第 is an article of the latest supplementary
                     // provision group. Full-width paragraph numbers are skipped, and anything else
                     // starts a new group and resets the article counter.
                     if ( Regex.IsMatch(line2[1], "^第"))
                     {
-                        wInt12 = wInt12 + 1;
-                        tv.Nodes[0].Nodes[1].Nodes[wInt11 - 1].Nodes.Add(line2[1]);
-                        tv.Nodes[0].Nodes[1].Nodes[wInt11 - 1].Nodes[wInt12 - 1].Tag = line2[2];
+                        hu_jou_num = hu_jou_num + 1;
+                        tv.Nodes[0].Nodes[1].Nodes[hu_num - 1].Nodes.Add(line2[1]);
+                        tv.Nodes[0].Nodes[1].Nodes[hu_num - 1].Nodes[hu_jou_num - 1].Tag = line2[2];
 
-                        tv2.Nodes[0].Nodes[1].Nodes[wInt11 - 1].Nodes.Add(line2[1]);
-                        tv2.Nodes[0].Nodes[1].Nodes[wInt11 - 1].Nodes[wInt12 - 1].Tag = line2[2];
+                        tv2.Nodes[0].Nodes[1].Nodes[hu_num - 1].Nodes.Add(line2[1]);
+                        tv2.Nodes[0].Nodes[1].Nodes[hu_num - 1].Nodes[hu_jou_num - 1].Tag = line2[2];
                     }
 
                     else if (Regex.IsMatch(line2[1], "^[１|２|３|４|５|６|７|８|９]"))
@@ -1868,36 +1868,36 @@ namespace elaws
                     }
                     else
                     {
-                        wInt11 = wInt11 + 1;
+                        hu_num = hu_num + 1;
                         tv.Nodes[0].Nodes[1].Nodes.Add(line2[1]);
-                        tv.Nodes[0].Nodes[1].Nodes[wInt11 - 1].Tag = line2[2];
+                        tv.Nodes[0].Nodes[1].Nodes[hu_num - 1].Tag = line2[2];
 
                         tv2.Nodes[0].Nodes[1].Nodes.Add(line2[1]);
-                        tv2.Nodes[0].Nodes[1].Nodes[wInt11 - 1].Tag = line2[2];
-                        wInt12 = 0;
+                        tv2.Nodes[0].Nodes[1].Nodes[hu_num - 1].Tag = line2[2];
+                        hu_jou_num = 0;
                     }
                  
                 }
 
-                if (wInt1 == 1)
+                if (bbb_frg == 1)
                 {
-                    if (wInt2 == 0)
+                    if (bbb_node_frg == 0)
                     {
                         tv.Nodes[0].Nodes.Add("別表");
                         // The 別表 node is child 1 when no 附則 node exists and child 2 when one does.
-                        // wInt15 supplies that offset.
-                        tv.Nodes[0].Nodes[wInt15 + 1].Tag = "bbb0";
+                        // hu_umu supplies that offset.
+                        tv.Nodes[0].Nodes[hu_umu + 1].Tag = "bbb0";
 
                         tv2.Nodes[0].Nodes.Add("別表");
-                        tv2.Nodes[0].Nodes[wInt15 + 1].Tag = "bbb0";
-                        wInt2 = 1;
+                        tv2.Nodes[0].Nodes[hu_umu + 1].Tag = "bbb0";
+                        bbb_node_frg = 1;
                     }
-                    wInt16 = wInt16 + 1;
-                    tv.Nodes[0].Nodes[wInt15 + 1].Nodes.Add(line2[1]);
-                    tv.Nodes[0].Nodes[wInt15 + 1].Nodes[wInt16 - 1].Tag = line2[2];
+                    bbb_num = bbb_num + 1;
+                    tv.Nodes[0].Nodes[hu_umu + 1].Nodes.Add(line2[1]);
+                    tv.Nodes[0].Nodes[hu_umu + 1].Nodes[bbb_num - 1].Tag = line2[2];
 
-                    tv2.Nodes[0].Nodes[wInt15 + 1].Nodes.Add(line2[1]);
-                    tv2.Nodes[0].Nodes[wInt15 + 1].Nodes[wInt16 - 1].Tag = line2[2];
+                    tv2.Nodes[0].Nodes[hu_umu + 1].Nodes.Add(line2[1]);
+                    tv2.Nodes[0].Nodes[hu_umu + 1].Nodes[bbb_num - 1].Tag = line2[2];
                 }
 
             }
