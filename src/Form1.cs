@@ -1247,7 +1247,7 @@ namespace elaws
         {
             StreamReader sr = new StreamReader(add, Encoding.GetEncoding("utf-8"));
 
-            StringBuilder html003 = new StringBuilder();
+            StringBuilder mokuji_txt = new StringBuilder();
 
             string filedata = "";
             string jou_text = "";
@@ -1292,11 +1292,11 @@ namespace elaws
                     // version gets the shorter "f" and "b" prefixes.
                     if (data_version == "1")
                     {
-                        html003.AppendLine(nobetsu + "," + line + "," + "fff" + hu_num.ToString());
+                        mokuji_txt.AppendLine(nobetsu + "," + line + "," + "fff" + hu_num.ToString());
                     }
                     else
                     {
-                        html003.AppendLine(nobetsu + "," + line + "," + "f" + hu_num.ToString());
+                        mokuji_txt.AppendLine(nobetsu + "," + line + "," + "f" + hu_num.ToString());
                     }
                     hu_num = hu_num + 1;
                     kou_num = 0;
@@ -1342,7 +1342,7 @@ namespace elaws
                         jou_text = joubun_no4(jou_text);
                         jou_text = Strings.StrConv(jou_text, VbStrConv.Narrow, 0);
                         nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
-                        html003.AppendLine(nobetsu + "," + jou_text + filedata + "," + no_j);
+                        mokuji_txt.AppendLine(nobetsu + "," + jou_text + filedata + "," + no_j);
                         filedata = "";
                     }
                 }
@@ -1361,7 +1361,7 @@ namespace elaws
                     jou_text  = Regex.Match(line, @"[１|２|３|４|５|６|７|８|９|].*?\u3000").ToString();
                     jou_text = jou_text.Replace("\u3000", "");
                     nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
-                    html003.AppendLine(nobetsu + "," + filedata + jou_text + "," + no_j);
+                    mokuji_txt.AppendLine(nobetsu + "," + filedata + jou_text + "," + no_j);
                     filedata = "";
                 }
                 else if (line.Contains("PartTitle"))
@@ -1378,7 +1378,7 @@ namespace elaws
                     jou_num = 0;
                     kou_num = 0;
                     nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
-                    html003.AppendLine(nobetsu + "," + filedata + "," + no_j);
+                    mokuji_txt.AppendLine(nobetsu + "," + filedata + "," + no_j);
                     filedata = "";
                    
                 }
@@ -1398,7 +1398,7 @@ namespace elaws
                     jou_num = 0;
                     kou_num = 0;
                     nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
-                    html003.AppendLine(nobetsu + "," +filedata + "," + no_j);
+                    mokuji_txt.AppendLine(nobetsu + "," +filedata + "," + no_j);
                     filedata = "";
                 }
                 else if (line.Contains("SectionTitle"))
@@ -1413,7 +1413,7 @@ namespace elaws
                     jou_num = 0;
                     kou_num = 0;
                     nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
-                    html003.AppendLine(nobetsu + "," +  filedata + "," + no_j);
+                    mokuji_txt.AppendLine(nobetsu + "," +  filedata + "," + no_j);
                     filedata = "";
                 }
                 else if (line.Contains("SubsectionTitle"))
@@ -1427,7 +1427,7 @@ namespace elaws
                     jou_num = 0;
                     kou_num = 0;
                     nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
-                    html003.AppendLine(nobetsu + ","  + filedata + "," + no_j);
+                    mokuji_txt.AppendLine(nobetsu + ","  + filedata + "," + no_j);
                     filedata = "";
                 }
                 else if (line.Contains("DivisionTitle"))
@@ -1440,7 +1440,7 @@ namespace elaws
                     jou_num = 0;
                     kou_num = 0;
                     nobetsu = no_h.ToString().PadLeft(2, '0') + no_s.ToString().PadLeft(2, '0') + no_ss.ToString().PadLeft(2, '0') + no_d.ToString().PadLeft(2, '0') + moku_num.ToString().PadLeft(2, '0') + jou_num.ToString().PadLeft(3, '0') + kou_num.ToString().PadLeft(2, '0');
-                    html003.AppendLine(nobetsu + "," + filedata + "," + no_j);
+                    mokuji_txt.AppendLine(nobetsu + "," + filedata + "," + no_j);
                     filedata = "";
                 }
                 else if (line.Contains("class=\"AppdxTableTitle"))
@@ -1452,11 +1452,11 @@ namespace elaws
                     filedata = Regex.Replace(line, "<.+?>", "");
                     if (data_version == "1")
                     {
-                        html003.AppendLine(nobetsu + "," + filedata + ",bbb" + nf_bbb_Num);
+                        mokuji_txt.AppendLine(nobetsu + "," + filedata + ",bbb" + nf_bbb_Num);
                     }
                     else
                     {
-                        html003.AppendLine(nobetsu + "," + filedata + ",b" + nf_bbb_Num);
+                        mokuji_txt.AppendLine(nobetsu + "," + filedata + ",b" + nf_bbb_Num);
                     }
                     nf_bbb_Num = nf_bbb_Num + 1;
                 }
@@ -1469,7 +1469,7 @@ namespace elaws
 
             StreamWriter sw = new StreamWriter(workfolder + "\\Mokuji.txt"
            , false, Encoding.GetEncoding("utf-8"));
-            sw.Write(html003.ToString());
+            sw.Write(mokuji_txt.ToString());
             sw.Close();
         }
 
