@@ -1487,7 +1487,6 @@ namespace elaws
 
             int bbb_frg = 0;
             int bbb_node_frg = 0;
-            int hu_node_frg = 0;
             int no_h = 0;
             int no_s = 0;
 
@@ -1839,14 +1838,13 @@ namespace elaws
 
                 else if (hu_frg == 1 && bbb_frg == 0)
                 {
-                    if (hu_node_frg == 0)
+                    if (hu_umu == 0)
                     {
                         tv.Nodes[0].Nodes.Add("附則");
                         tv.Nodes[0].Nodes[1].Tag = data_version == "1" ? "fff0" : "f0";
 
                         tv2.Nodes[0].Nodes.Add("附則");
                         tv2.Nodes[0].Nodes[1].Tag = data_version == "1" ? "fff0" : "f0";
-                        hu_node_frg = 1;
                         hu_umu = 1;
                     }
                     // Inside 附則, a line starting with 第 is an article of the latest supplementary
